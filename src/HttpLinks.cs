@@ -67,6 +67,7 @@ namespace ralrovan.MailClients
             mh.strLink = konto.info;
             mh.byCRC32Segment = new byte[4];
             headerList.Add(mh);
+            mh = new MailHeader();
             mh.strLink = httpClient.GetFileSize(konto.info).ToString();
             headerList.Add(mh);
 

@@ -24,7 +24,7 @@ namespace ralrovan
         public string info;
     }
 
-    public struct MailHeader
+    public class MailHeader
     {
         public string strLink;
         public byte[] byCRC32Segment;
